@@ -883,7 +883,7 @@ namespace MasterBase
 
             // Column properties are saved for all of the form's controls, not only for
             // conCollection.
-            BaseForms.UIGeneral.SaveGridColProperties(this.Controls, "");
+            SaveGridColProperties(this.Controls);
            
             SystemClass.MessageClass.Show("LaySave", true);
         }

@@ -6,7 +6,6 @@ using C1.Win.C1TrueDBGrid;
 using System.Windows.Forms;
 using System.Data;
 using System.Reflection;
-using MessageClass;
 using wsTrekkerWinServices;
 using System.Drawing;
 using BaseForms;

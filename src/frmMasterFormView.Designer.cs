@@ -197,6 +197,7 @@ namespace MasterBase
             this.hlpBase.SetHelpTopic(this, null);
             this.Name = "frmMasterFormView";
             this.Load += new System.EventHandler(this.frmMasterFormView_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMasterFormView_FormClosing);
             this.pnlBase.ResumeLayout(false);
             this.pnlBase.PerformLayout();
             this.pnlTitleBar.ResumeLayout(false);

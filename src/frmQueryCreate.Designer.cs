@@ -686,6 +686,7 @@ namespace MasterBase
             this.btnShowAnalysis.TabIndex = 9;
             this.btnShowAnalysis.Text = "Show Result in Analysis Grid";
             this.btnShowAnalysis.UseVisualStyleBackColor = false;
+            this.btnShowAnalysis.Click += new System.EventHandler(this.BtnShowAnalysis_Click);
             // 
             // lblToDate
             // 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace MasterBase
 {
-    public partial class frmQueryCreate : BaseForms.frmMasterFormView
+    public partial class frmQueryCreate : frmMasterFormView
     {
         #region Methods
 

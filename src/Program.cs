@@ -1,0 +1,2 @@
+// SCAFFOLD
+namespace MasterBase { static class Program { [System.STAThread] static void Main() { } } }
