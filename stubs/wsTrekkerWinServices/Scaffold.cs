@@ -23,7 +23,7 @@ namespace wsTrekkerWinServices
         public long wsGetTotalRecCount() { throw null; } /*M*/
         public bool wsQueryPinToMenu(long pkid, string queryStepName) { throw null; } /*M*/
     }
-    public class wsGeneralService
+    public partial class wsGeneralService
     {
         public void wsSetRptParameter(string[] names, string[] values, string formName, bool b) { } /*M*/
         public string wsGetRibbonLayout(string formName, string key) { throw null; } /*M*/
