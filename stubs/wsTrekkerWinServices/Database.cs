@@ -35,6 +35,16 @@ namespace wsTrekkerWinServices
             return dt;
         }
 
+        // Fills an existing (e.g. typed) table; columns are matched by name.
+        internal static void Fill(DataTable table, string sql, params object[] nameValues)
+        {
+            using (MySqlConnection con = new MySqlConnection(ConnectionString))
+            {
+                con.Open();
+                new MySqlDataAdapter(Command(con, sql, nameValues)).Fill(table);
+            }
+        }
+
         internal static int Execute(string sql, params object[] nameValues)
         {
             using (MySqlConnection con = new MySqlConnection(ConnectionString))
