@@ -29,12 +29,12 @@ namespace DynamicForms
             }
         }
 
-        public int FieldCount
+        internal int FieldCount
         {
             get { return Controls.Count / 2; }
         }
 
-        public bool IsSavedRecord
+        internal bool IsSavedRecord
         {
             get { return RecordKey != "0"; }
         }
