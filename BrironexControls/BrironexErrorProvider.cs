@@ -1,0 +1,13 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace BrironexControls
+{
+    public class BrironexErrorProvider : ErrorProvider
+    {
+        public BrironexErrorProvider(IContainer container)
+            : base(container)
+        {
+        }
+    }
+}

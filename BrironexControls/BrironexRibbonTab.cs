@@ -1,0 +1,8 @@
+using C1.Win.C1Ribbon;
+
+namespace BrironexControls
+{
+    public class BrironexRibbonTab : RibbonTab
+    {
+    }
+}
