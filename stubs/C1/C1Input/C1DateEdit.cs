@@ -15,6 +15,7 @@ namespace C1.Win.C1Input
         private readonly MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1 };
         private readonly DropDownHost dropDown;
         private object value = DBNull.Value;
+        private DropDownControlButtonFlags visibleButtons;
 
         public C1DateEdit()
         {
@@ -46,8 +47,12 @@ namespace C1.Win.C1Input
 
         public DropDownControlButtonFlags VisibleButtons
         {
-            get { return dropButton.Visible ? DropDownControlButtonFlags.DropDown : DropDownControlButtonFlags.None; }
-            set { dropButton.Visible = value == DropDownControlButtonFlags.DropDown; }
+            get { return visibleButtons; }
+            set
+            {
+                visibleButtons = value;
+                dropButton.Visible = value == DropDownControlButtonFlags.DropDown;
+            }
         }
 
         public object Value
