@@ -24,6 +24,27 @@ namespace BrironexControls
         public bool OnlyAlpha { get; set; }
         public bool ProperCase { get; set; }
 
+        public BrironexTextBox()
+        {
+            DataBindings.CollectionChanged += DataBindings_CollectionChanged;
+        }
+
+        // Empty text is stored as DBNull in a column that is not text; Mono's binding would throw
+        // trying to convert it.
+        private void DataBindings_CollectionChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e)
+        {
+            if (e.Action == System.ComponentModel.CollectionChangeAction.Add)
+            {
+                ((Binding)e.Element).Parse += (s, args) =>
+                {
+                    if ("".Equals(args.Value) && args.DesiredType != typeof(string))
+                    {
+                        args.Value = System.DBNull.Value;
+                    }
+                };
+            }
+        }
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             if (IsNumeric && !char.IsControl(e.KeyChar))
