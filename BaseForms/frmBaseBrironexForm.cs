@@ -92,7 +92,7 @@ namespace BaseForms
             btnDtl.FlatStyle = FlatStyle.Flat;
             btnDtl.FlatAppearance.BorderSize = 0;
             btnDtl.SetBounds(4, 34, 32, 25);
-            btnDtl.Click += delegate { SetDetailMenu(!tsDetail.Visible); };
+            btnDtl.Click += delegate { SetDetailMenu(!IsDetailMenuShown); };
 
             tsDetail.Name = "tsDetail";
             tsDetail.Dock = DockStyle.None;
@@ -100,10 +100,9 @@ namespace BaseForms
             tsDetail.GripStyle = ToolStripGripStyle.Hidden;
             tsDetail.AutoSize = true;
             tsDetail.Location = new Point(4, 60);
-            tsDetail.Visible = false;
 
-            pnlBase.Controls.Add(tsDetail);
             pnlBase.Controls.Add(btnDtl);
+            pnlBase.Controls.Add(tsDetail);
             // The size the derived forms' designers place their anchored controls in.
             ClientSize = new Size(1010, 650);
             ResumeLayout(true);
@@ -126,12 +125,20 @@ namespace BaseForms
             SetDetailMenu(false);
         }
 
+        // Closed, the strip lies behind the form's own controls rather than hidden, so its items'
+        // Visible still tells whether the form shows them.
+        private bool IsDetailMenuShown;
+
         private void SetDetailMenu(bool show)
         {
-            tsDetail.Visible = show;
+            IsDetailMenuShown = show;
             if (show)
             {
                 tsDetail.BringToFront();
+            }
+            else
+            {
+                tsDetail.SendToBack();
             }
         }
 

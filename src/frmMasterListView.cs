@@ -7,8 +7,8 @@ namespace MasterBase
 {
     /// <summary>
     /// The list-view partner of frmMasterFormView: the records of objwsBase in dgMain. New and Edit
-    /// (or a double-click on a row) open the detail form named by FormInfo, and the list is reloaded
-    /// after it closes.
+    /// (or a double-click on a row) open the detail form named by FormInfo, with the user-defined form
+    /// set for this list as frmBseMaster does, and the list is reloaded after it closes.
     /// </summary>
     public class frmMasterListView : BaseForms.frmBaseBrironexForm
     {
@@ -58,6 +58,7 @@ namespace MasterBase
         {
             objwsBase.wsGetData();
             dgMain.SetDataBinding(dsBaseList, dsBaseList.Tables[0].TableName, false);
+            this.FirstControlToFocused = this.dgMain;
         }
 
         private void btnNew_Click(object sender, EventArgs e)
@@ -85,6 +86,7 @@ namespace MasterBase
                     ret = Assembly.GetExecutingAssembly().CreateInstance(FormInfo, true, BindingFlags.Default, null, Parameter, null, null);
                 }
                 frmMasterFormView frmFormView = (frmMasterFormView)ret;
+                frmFormView.UserDefinedFormID = new wsTrekkerWinServices.wsGeneralService().wsGetRibbonLayout(this.Name, "UserDefinedDetailForm");
                 frmFormView.ParentTran = this;
                 frmFormView.ShowDialog(this);
                 frmFormView.Dispose();
