@@ -304,6 +304,10 @@ namespace MasterBase
             this.lblTotalRecCount.ForeColor = System.Drawing.Color.FromArgb(0, 118, 213);
             this.lblTotalRecCount.Padding = new System.Windows.Forms.Padding(10, 0, 30, 5);
             this.lblTotalRecCount.TextAlign = ContentAlignment.MiddleRight;
+            // Docked above the grid, which fills the rest of gbBase and would otherwise cover it, and as
+            // high as its text needs.
+            this.lblTotalRecCount.Dock = DockStyle.Top;
+            this.lblTotalRecCount.Height = this.lblTotalRecCount.PreferredHeight;
             
             this.gbBase.Controls.Add(this.lblTotalRecCount);
 
@@ -1330,7 +1334,7 @@ namespace MasterBase
                 }
                 else if (e.Control && !e.Shift && !e.Alt && e.KeyCode == Keys.D0)
                 {
-                    BaseExportToExcel(this.dgName, "");
+                    BaseOptions1Click();
                     e.Handled = true;
                 }
                 else if (e.Control && !e.Shift && !e.Alt && e.KeyCode == Keys.D1)

@@ -295,6 +295,8 @@ namespace C1.Win.C1TrueDBGrid
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             bool addNewRow = e.RowIndex >= RowCount;
+            // A message a handler shows lets the key's character through to the grid: it must not start the edit again.
+            editRefused = true;
             e.Cancel = !addNewRow && !AllowUpdate;
             if (!e.Cancel)
             {
