@@ -15,12 +15,6 @@ namespace MasterBase.Tests
     {
         private static readonly string Password = ConfigurationManager.AppSettings["DBSysPassword"];
 
-        private static long AddQuery(string name, string sql)
-        {
-            Db.Exec("INSERT INTO QueryStep_Mas (QueryStepName, QueryString, FKUserID, DATE_MODIFIED) VALUES (@N, @Q, 1, '2026-01-02')", "@N", name, "@Q", sql);
-            return Convert.ToInt64(Db.Scalar("SELECT PKID FROM QueryStep_Mas WHERE QueryStepName = @N", "@N", name));
-        }
-
         private static QueryCreate OpenList()
         {
             QueryCreate list;
@@ -65,17 +59,6 @@ namespace MasterBase.Tests
             typeof(C1.Win.C1List.C1Combo).GetMethod("Pick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(combo, new object[] { index });
         }
 
-        /// <summary>A message-grid answer: records the grid's messages, then clicks OK.</summary>
-        private static Action<Form> ReadMessages(System.Collections.Generic.List<string> messages)
-        {
-            return dialog =>
-            {
-                DataGridView grid = Dialogs.All(dialog).OfType<DataGridView>().Single();
-                messages.AddRange(grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)));
-                Dialogs.Click("OK")(dialog);
-            };
-        }
-
         [Fact]
         public void PasswordGate_OnlyTheDatabaseSystemPasswordOpensTheList()
         {
@@ -101,8 +84,8 @@ namespace MasterBase.Tests
             Ui.Run(() =>
             {
                 Db.Reset();
-                AddQuery("Users", "SELECT * FROM User_Mas");
-                AddQuery("Rights", "SELECT * FROM UserRights");
+                Db.AddQuery("Users", "SELECT * FROM User_Mas");
+                Db.AddQuery("Rights", "SELECT * FROM UserRights");
                 QueryCreate list = OpenList();
 
                 Assert.Equal(2, list.dgMain.RowCount);
@@ -186,10 +169,10 @@ namespace MasterBase.Tests
             Ui.Run(() =>
             {
                 Db.Reset();
-                AddQuery("Users", "SELECT 1");
+                Db.AddQuery("Users");
                 frmQueryCreate form = OpenQuery(0);
                 var messages = new System.Collections.Generic.List<string>();
-                using (new Dialogs(ReadMessages(messages), ReadMessages(messages)))
+                using (new Dialogs(Dialogs.ReadGrid(messages.Add), Dialogs.ReadGrid(messages.Add)))
                 {
                     SetText(form, "rtbQueries", "SELECT 2");
                     Click(form, "btnSave");
@@ -208,7 +191,7 @@ namespace MasterBase.Tests
             Ui.Run(() =>
             {
                 Db.Reset();
-                long id = AddQuery("Users", "SELECT 1");
+                long id = Db.AddQuery("Users");
                 Db.Exec("INSERT INTO Menu_Mas (FormName, FKQueryStepID) VALUES ('Users', @ID)", "@ID", id);
                 frmQueryCreate form = OpenQuery(id);
                 using (Dialogs dialogs = new Dialogs(Dialogs.Click("Yes"), Dialogs.Click("OK")))
@@ -228,7 +211,7 @@ namespace MasterBase.Tests
                 Db.Reset();
                 Db.Exec("UPDATE UserRights SET RightEdit = 0, RightDelete = 0 WHERE FormID = 501");
                 MasterBase.Program.LoadUser("admin");
-                long id = AddQuery("Users", "SELECT 1");
+                long id = Db.AddQuery("Users");
 
                 frmQueryCreate form = OpenQuery(id);
                 Assert.False(Ui.Find<Button>(form, "btnSave").Enabled);
@@ -264,7 +247,7 @@ namespace MasterBase.Tests
             Ui.Run(() =>
             {
                 Db.Reset();
-                long id = AddQuery("Values", "SELECT @Value1 AS V1, @Value2 AS V2, @ID AS ID, DATE(@FromDate) AS F, DATE(@ToDate) AS T, @Customer AS C");
+                long id = Db.AddQuery("Values", "SELECT @Value1 AS V1, @Value2 AS V2, @ID AS ID, DATE(@FromDate) AS F, DATE(@ToDate) AS T, @Customer AS C");
                 frmQueryCreate form = OpenQuery(id);
                 SetText(form, "txtValue1", "a");
                 SetText(form, "txtValue2", "b");
@@ -304,7 +287,7 @@ namespace MasterBase.Tests
             Ui.Run(() =>
             {
                 Db.Reset();
-                long id = AddQuery("Rights", "SELECT FormID, RightAdd FROM UserRights ORDER BY FormID");
+                long id = Db.AddQuery("Rights", "SELECT FormID, RightAdd FROM UserRights ORDER BY FormID");
                 frmQueryCreate form = OpenQuery(id);
                 Click(form, "btnShowAnalysis");
 
@@ -323,7 +306,7 @@ namespace MasterBase.Tests
                 Db.Exec("INSERT INTO Party_Mas (PKID, PartyName, PartyType) VALUES (1, 'Acme', 'C'), (2, 'Beta', 'C'), (3, 'Cargo', 'V');" +
                     "INSERT INTO Account_Mas (PKID, AccountName) VALUES (4, 'Cash'); INSERT INTO Product_Mas (PKID, ProductName) VALUES (5, 'Bolt'), (6, 'Nut');" +
                     "INSERT INTO Location_Mas (PKID, LocationName) VALUES (7, 'Store')");
-                long id = AddQuery("Filters", "SELECT @Customer AS C, @Vendor AS V, @Account AS A, @Product AS P");
+                long id = Db.AddQuery("Filters", "SELECT @Customer AS C, @Vendor AS V, @Account AS A, @Product AS P");
                 frmQueryCreate form = OpenQuery(id);
                 var listed = new System.Collections.Generic.List<string>();
                 Func<string[], Action<Form>> tick = names => dialog =>
@@ -374,16 +357,14 @@ namespace MasterBase.Tests
             Ui.Run(() =>
             {
                 Db.Reset();
-                AddQuery("Users", "SELECT 1");
+                Db.AddQuery("Users");
                 QueryCreate list = OpenList();
                 list.dgMain.Row = 0;
                 using (Dialogs dialogs = new Dialogs())
                 {
                     Ui.Item(list.tsAddOption, "btnpinquery").PerformClick();
                     Ui.Pump();
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(list, new object[] { new KeyEventArgs(Keys.Control | Keys.Alt | Keys.P) });
-                    Ui.Pump();
+                    Ui.Key(list, Keys.Control | Keys.Alt | Keys.P);
                     Assert.Equal(2, dialogs.Seen.Count);
                     Assert.DoesNotContain("unique", dialogs.Seen[0]);
                     Assert.Contains("unique", dialogs.Seen[1]);
@@ -398,7 +379,7 @@ namespace MasterBase.Tests
             Ui.Run(() =>
             {
                 Db.Reset();
-                long id = AddQuery("Users", "SELECT 1");
+                long id = Db.AddQuery("Users");
                 Db.Exec("INSERT INTO Ribbon_Layout (FormName, LayoutKey, LayoutValue) VALUES ('QueryCreate', 'UserDefinedDetailForm', '77');" +
                     "INSERT INTO UserDefined_Field (FormID, FieldName, Caption) VALUES ('77', 'Owner', 'Owner')");
                 QueryCreate list = OpenList();

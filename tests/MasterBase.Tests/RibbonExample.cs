@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrironexControls;
@@ -57,10 +56,7 @@ namespace MasterBase.Tests
                 {
                     error = ex.ToString();
                 }
-                foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                {
-                    form.Dispose();
-                }
+                Ui.CloseAll();
             });
             if (done != null)
             {
@@ -69,22 +65,9 @@ namespace MasterBase.Tests
             return error;
         }
 
-        public static long AddQuery(string name)
-        {
-            Db.Exec("INSERT INTO QueryStep_Mas (QueryStepName, QueryString, FKUserID) VALUES (@N, 'SELECT 1', 1)", "@N", name);
-            return Convert.ToInt64(Db.Scalar("SELECT PKID FROM QueryStep_Mas WHERE QueryStepName = @N", "@N", name));
-        }
-
         public static string Names()
         {
             return Convert.ToString(Db.Scalar("SELECT GROUP_CONCAT(QueryStepName ORDER BY QueryStepName) FROM QueryStep_Mas"));
-        }
-
-        /// <summary>Presses keys on the form as the keyboard does (the form previews every key).</summary>
-        public static void Key(Form form, Keys keys)
-        {
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(keys) });
-            Ui.Pump(100);
         }
 
         /// <summary>Types into a grid cell as the user does: the cell gets the cursor, its editor the text.</summary>
@@ -141,14 +124,5 @@ namespace MasterBase.Tests
             return Path.Combine(Path.GetTempPath(), name);
         }
 
-        /// <summary>The first cell of a message grid dialog (frmDetailGridmsg), e.g. a validation message.</summary>
-        public static Action<Form> ReadGrid(Action<string> seen)
-        {
-            return f =>
-            {
-                seen(Convert.ToString(Dialogs.All(f).OfType<DataGridView>().First().Rows[0].Cells[0].Value));
-                Dialogs.Click(null)(f);
-            };
-        }
     }
 }

@@ -20,15 +20,15 @@ namespace MasterBase.Tests
         public void FormViewUndoesSavesAndAddsByKeysAndRibbon()
         {
             Db.Reset();
-            long alpha = AddQuery("Alpha");
+            long alpha = Db.AddQuery("Alpha");
             Run(form =>
             {
                 Assert.Equal("Alpha", Name(form));
                 Ui.Find<TextBox>(form, "txtName").Text = "Alpha2";
-                Key(form, Keys.Alt | Keys.A);
+                Ui.Key(form, Keys.Alt | Keys.A);
                 Assert.Equal("Alpha", Name(form));
                 Ui.Find<TextBox>(form, "txtName").Text = "Alpha2";
-                Key(form, Keys.Alt | Keys.S);
+                Ui.Key(form, Keys.Alt | Keys.S);
                 Assert.Equal("Alpha2", Names());
                 Assert.Equal(new object[] { "", false }, new object[] { Name(form), ((frmQueryView)form).rbtnDelete.Enabled });
                 using (Dialogs d = new Dialogs())
@@ -36,7 +36,7 @@ namespace MasterBase.Tests
                     ((frmQueryView)form).rbtnSave.PerformClick();
                     Assert.Equal(new[] { "Message" }, d.Seen);
                 }
-                Key(form, Keys.Alt | Keys.N);
+                Ui.Key(form, Keys.Alt | Keys.N);
                 Ui.Find<TextBox>(form, "txtName").Text = "Beta";
                 Ui.Find<RichTextBox>(form, "rtbQuery").Text = "SELECT 2";
                 ((frmQueryView)form).rbtnSave.PerformClick();
@@ -48,13 +48,13 @@ namespace MasterBase.Tests
         public void FormViewDeletesUnlessReferenced()
         {
             Db.Reset();
-            long alpha = AddQuery("Alpha");
+            long alpha = Db.AddQuery("Alpha");
             Db.Exec("INSERT INTO Menu_Mas (FormName, FKQueryStepID) VALUES ('Alpha', @ID)", "@ID", alpha);
             Run(form =>
             {
                 using (Dialogs d = new Dialogs(Dialogs.Click("Yes")))
                 {
-                    Key(form, Keys.Alt | Keys.D);
+                    Ui.Key(form, Keys.Alt | Keys.D);
                     Assert.StartsWith("The record cannot be deleted because other records refer to it:\r\nMenu_Mas:", d.Seen[1]);
                 }
                 Db.Exec("DELETE FROM Menu_Mas");
@@ -71,12 +71,12 @@ namespace MasterBase.Tests
         public void FormViewAsksBeforeQuittingUnlessModal()
         {
             Db.Reset();
-            long alpha = AddQuery("Alpha");
+            long alpha = Db.AddQuery("Alpha");
             Run(form =>
             {
                 using (Dialogs d = new Dialogs(Dialogs.Click("No")))
                 {
-                    Key(form, Keys.Alt | Keys.X);
+                    Ui.Key(form, Keys.Alt | Keys.X);
                     Assert.Equal(new[] { "Do you want to close this window? Changes that are not saved will be lost." }, d.Seen);
                 }
                 Assert.False(form.IsDisposed);
@@ -86,11 +86,11 @@ namespace MasterBase.Tests
                 }
                 Assert.True(form.IsDisposed);
             }, "view", alpha.ToString());
-            Run(form => OnDialog(() => Key(form, Keys.Alt | Keys.W), f =>
+            Run(form => OnDialog(() => Ui.Key(form, Keys.Alt | Keys.W), f =>
             {
                 using (Dialogs d = new Dialogs())
                 {
-                    Key(f, Keys.Alt | Keys.X);
+                    Ui.Key(f, Keys.Alt | Keys.X);
                     Assert.Empty(d.Seen);
                     Assert.True(f.IsDisposed);
                 }
@@ -101,16 +101,16 @@ namespace MasterBase.Tests
         public void FormViewFollowsTheUsersRights()
         {
             Db.Reset();
-            long alpha = AddQuery("Alpha");
+            long alpha = Db.AddQuery("Alpha");
             Db.Exec("UPDATE UserRights SET RightEdit = 0, RightDelete = 0 WHERE FormID = 501");
             Run(form =>
             {
                 frmQueryView view = (frmQueryView)form;
                 Assert.Equal(new[] { true, false, false }, new[] { view.rbtnNew.Enabled, view.rbtnSave.Enabled, view.rbtnDelete.Enabled });
                 Ui.Find<TextBox>(form, "txtName").Text = "Alpha2";
-                Key(form, Keys.Alt | Keys.S);
+                Ui.Key(form, Keys.Alt | Keys.S);
                 Assert.Equal("Alpha", Names());
-                Key(form, Keys.Alt | Keys.N);
+                Ui.Key(form, Keys.Alt | Keys.N);
                 Assert.True(view.rbtnSave.Enabled);
             }, "view", alpha.ToString());
         }
@@ -119,15 +119,15 @@ namespace MasterBase.Tests
         public void FormViewSavesRemarksImagesAndUserDefinedValuesWithTheRecord()
         {
             Db.Reset();
-            long alpha = AddQuery("Alpha");
+            long alpha = Db.AddQuery("Alpha");
             Db.Exec("INSERT INTO UserDefined_Field (FormID, FieldName, Caption) VALUES ('9001', 'Owner', 'Owner')");
             Db.Exec("INSERT INTO Ribbon_Layout VALUES ('frmQueryList', 'UserDefinedDetailForm', '9001')");
-            Run(form => OnDialog(() => Key(form, Keys.Alt | Keys.E), f =>
+            Run(form => OnDialog(() => Ui.Key(form, Keys.Alt | Keys.E), f =>
             {
                 frmQueryView view = (frmQueryView)f;
                 using (new Dialogs(Dialogs.Type("checked", "OK")))
                 {
-                    Key(view, Keys.Alt | Keys.M);
+                    Ui.Key(view, Keys.Alt | Keys.M);
                 }
                 using (new Dialogs(AddImage(Temp("ribbon-image.png"))))
                 {
@@ -137,7 +137,7 @@ namespace MasterBase.Tests
                 {
                     view.rbtnUserDefined.PerformClick();
                 }
-                Key(view, Keys.Alt | Keys.S);
+                Ui.Key(view, Keys.Alt | Keys.S);
                 Assert.True(view.IsDisposed);
             }), alpha.ToString());
             Assert.Equal("checked", Db.Scalar("SELECT Remarks FROM Remarks_Mas WHERE FormID = 501 AND RecordID = @ID", "@ID", alpha));
@@ -149,24 +149,24 @@ namespace MasterBase.Tests
         public void MasterLogIsReadOnlyAndCopyToNewAddsARecord()
         {
             Db.Reset();
-            AddQuery("Alpha");
+            Db.AddQuery("Alpha");
             Run(form =>
             {
                 frmQueryList list = (frmQueryList)form;
                 list.dgName.Row = 0;
-                OnDialog(() => Key(list, Keys.Control | Keys.D1), f =>
+                OnDialog(() => Ui.Key(list, Keys.Control | Keys.D1), f =>
                 {
                     frmQueryView view = (frmQueryView)f;
                     Assert.Equal("Alpha", Name(view));
                     Assert.Equal(new[] { false, false, false, false }, new[] { view.rbtnNew.Enabled, view.rbtnSave.Enabled, view.rbtnDelete.Enabled, view.rbtnCancelChanges.Enabled });
                 });
-                OnDialog(() => Key(list, Keys.Alt | Keys.W), f =>
+                OnDialog(() => Ui.Key(list, Keys.Alt | Keys.W), f =>
                 {
                     frmQueryView view = (frmQueryView)f;
                     view.rbtnOption2.PerformClick();
                     Assert.Equal(new object[] { 0L, "Alpha" }, new object[] { view.nUID, Name(view) });
                     Ui.Find<TextBox>(view, "txtName").Text = "Alpha copy";
-                    Key(view, Keys.Alt | Keys.S);
+                    Ui.Key(view, Keys.Alt | Keys.S);
                     Assert.Equal(new object[] { 1, "" }, new object[] { view.dsBase.Tables[0].Rows.Count, Name(view) });
                 });
             });

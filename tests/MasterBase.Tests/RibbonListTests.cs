@@ -23,8 +23,8 @@ namespace MasterBase.Tests
         public void ListSavesEachRowOnLeavingAddingAndClosing()
         {
             Db.Reset();
-            AddQuery("Alpha");
-            AddQuery("Beta");
+            Db.AddQuery("Alpha");
+            Db.AddQuery("Beta");
             Run(form =>
             {
                 frmQueryList list = List(form);
@@ -52,9 +52,9 @@ namespace MasterBase.Tests
         public void ListSearchesDeletesUnlessReferencedAndRefreshes()
         {
             Db.Reset();
-            AddQuery("Alpha");
-            long pinned = AddQuery("Beta");
-            AddQuery("Gamma");
+            Db.AddQuery("Alpha");
+            long pinned = Db.AddQuery("Beta");
+            Db.AddQuery("Gamma");
             Db.Exec("INSERT INTO Menu_Mas (FormName, FKQueryStepID) VALUES ('Beta', @ID)", "@ID", pinned);
             Run(form =>
             {
@@ -63,12 +63,12 @@ namespace MasterBase.Tests
                 Assert.Equal(1, list.dgName.Row);
                 using (Dialogs d = new Dialogs(Dialogs.Click("Yes")))
                 {
-                    Key(list, Keys.Alt | Keys.D);
+                    Ui.Key(list, Keys.Alt | Keys.D);
                     Assert.StartsWith("The record cannot be deleted because other records refer to it:\r\nMenu_Mas:", d.Seen[1]);
                 }
                 using (new Dialogs(Dialogs.Type("gam", "OK")))
                 {
-                    Key(list, Keys.Control | Keys.D);
+                    Ui.Key(list, Keys.Control | Keys.D);
                 }
                 Assert.Equal(2, list.dgName.Row);
                 using (new Dialogs(Dialogs.Click("Yes")))
@@ -76,8 +76,8 @@ namespace MasterBase.Tests
                     list.rbtnDelete.PerformClick();
                 }
                 Assert.Equal("Total Records: 2", list.lblTotalRecCount.Text);
-                AddQuery("Delta");
-                Key(list, Keys.Alt | Keys.R);
+                Db.AddQuery("Delta");
+                Ui.Key(list, Keys.Alt | Keys.R);
                 Assert.Equal(3, list.dgName.RowCount);
                 Assert.Equal("Total Records: 3", list.lblTotalRecCount.Text);
             }, pinned.ToString());
@@ -88,24 +88,24 @@ namespace MasterBase.Tests
         public void ListOpensTheDetailFormForViewEditAndNew()
         {
             Db.Reset();
-            AddQuery("Alpha");
-            AddQuery("Beta");
+            Db.AddQuery("Alpha");
+            Db.AddQuery("Beta");
             Run(form =>
             {
                 frmQueryList list = List(form);
                 list.dgName.Row = 1;
                 object beta = list.dsBaseList.Tables[0].Rows[1]["PKID"];
                 frmQueryView view = null;
-                OnDialog(() => Key(list, Keys.Alt | Keys.W), f => view = (frmQueryView)f);
+                OnDialog(() => Ui.Key(list, Keys.Alt | Keys.W), f => view = (frmQueryView)f);
                 Assert.Equal(new object[] { beta, false, "Beta" }, new object[] { view.nUID, view.CloseForm, view.dsBase.Tables[0].Rows[0]["QueryStepName"] });
                 OnDialog(() => list.rbtnEdit.PerformClick(), f => view = (frmQueryView)f);
                 Assert.Equal(new object[] { beta, true }, new object[] { view.nUID, view.CloseForm });
-                OnDialog(() => Key(list, Keys.Alt | Keys.N), f =>
+                OnDialog(() => Ui.Key(list, Keys.Alt | Keys.N), f =>
                 {
                     Assert.Equal(0, ((frmQueryView)f).nUID);
                     Ui.Find<TextBox>(f, "txtName").Text = "Gamma";
                     Ui.Find<RichTextBox>(f, "rtbQuery").Text = "SELECT 3";
-                    Key(f, Keys.Alt | Keys.S);
+                    Ui.Key(f, Keys.Alt | Keys.S);
                     Assert.True(f.IsDisposed);
                 });
                 Assert.Equal(3, list.dgName.RowCount);
@@ -117,8 +117,8 @@ namespace MasterBase.Tests
         public void ListKeepsRemarksImagesAndUserDefinedValuesPerRow()
         {
             Db.Reset();
-            long alpha = AddQuery("Alpha");
-            long beta = AddQuery("Beta");
+            long alpha = Db.AddQuery("Alpha");
+            long beta = Db.AddQuery("Beta");
             Db.Exec("INSERT INTO UserDefined_Field (FormID, FieldName, Caption) VALUES ('9001', 'Owner', 'Owner')");
             Db.Exec("INSERT INTO Ribbon_Layout VALUES ('frmQueryList', 'UserDefinedDetailForm', '9001')");
             Run(form =>
@@ -127,7 +127,7 @@ namespace MasterBase.Tests
                 list.dgName.Row = 0;
                 using (new Dialogs(Dialogs.Type("checked", "OK")))
                 {
-                    Key(list, Keys.Alt | Keys.M);
+                    Ui.Key(list, Keys.Alt | Keys.M);
                 }
                 using (new Dialogs(AddImage(Temp("ribbon-image.png"))))
                 {
@@ -150,21 +150,21 @@ namespace MasterBase.Tests
         public void ListPrintsPreviewsAndSavesPrintOptions()
         {
             Db.Reset();
-            AddQuery("Alpha");
+            Db.AddQuery("Alpha");
             string pdfs = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             DateTime start = DateTime.Now.AddSeconds(-1);
             Run(form =>
             {
                 frmQueryList list = List(form);
-                Key(list, Keys.Alt | Keys.P);
+                Ui.Key(list, Keys.Alt | Keys.P);
                 using (Dialogs d = new Dialogs(f => f.Close()))
                 {
-                    Key(list, Keys.Alt | Keys.V);
+                    Ui.Key(list, Keys.Alt | Keys.V);
                     Assert.Equal(new[] { "Saved Queries" }, d.Seen);
                 }
                 using (new Dialogs(f => { Dialogs.All(f).OfType<NumericUpDown>().Last().Value = 2; Dialogs.Click("OK")(f); }))
                 {
-                    Key(list, Keys.Alt | Keys.O);
+                    Ui.Key(list, Keys.Alt | Keys.O);
                 }
             });
             // CUPS-PDF writes the file a moment after the job is sent.
@@ -180,27 +180,27 @@ namespace MasterBase.Tests
         public void ListExportsSetsAndSavesLayoutAndShowsHelp()
         {
             Db.Reset();
-            AddQuery("Alpha");
+            Db.AddQuery("Alpha");
             System.IO.File.Delete(Temp("ribbon-export.xlsx"));
             Run(form =>
             {
                 frmQueryList list = List(form);
                 using (new Dialogs(File(Temp("ribbon-export.xlsx"), "Save")))
                 {
-                    Key(list, Keys.Control | Keys.D0);
+                    Ui.Key(list, Keys.Control | Keys.D0);
                 }
                 Assert.True(System.IO.File.Exists(Temp("ribbon-export.xlsx")));
                 using (new Dialogs(f => { ((DataTable)Dialogs.All(f).OfType<DataGridView>().First().DataSource).Rows.Find("Connection")["Visible"] = false; Dialogs.Click("OK")(f); }))
                 {
-                    Key(list, Keys.Alt | Keys.G);
+                    Ui.Key(list, Keys.Alt | Keys.G);
                 }
                 Assert.False(list.dgName.Splits[0].DisplayColumns["Connection"].Visible);
                 using (Dialogs d = new Dialogs())
                 {
-                    Key(list, Keys.Alt | Keys.L);
+                    Ui.Key(list, Keys.Alt | Keys.L);
                     Assert.Equal(new[] { "The layout has been saved." }, d.Seen);
                 }
-                Key(list, Keys.Alt | Keys.H);
+                Ui.Key(list, Keys.Alt | Keys.H);
                 Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is BaseForms.frmHelp);
             });
             Assert.Matches(@"<Name>Connection</Name>\s*<Caption>Connection</Caption>\s*<Visible>false</Visible>", (string)Db.Scalar("SELECT LayoutXml FROM Grid_Layout WHERE FormName = 'frmQueryList' AND GridName = 'dgName'"));
@@ -211,7 +211,7 @@ namespace MasterBase.Tests
         public void ListFollowsTheUsersRights()
         {
             Db.Reset();
-            AddQuery("Alpha");
+            Db.AddQuery("Alpha");
             Db.Exec("UPDATE User_Mas SET IsAdmin = 0; UPDATE UserRights SET RightEdit = 0, RightDelete = 0, RightPrint = 0 WHERE FormID = 501;"
                 + " UPDATE UserRights SET RightNoAccess = 1 WHERE FormID = 3");
             Run(form =>
@@ -223,7 +223,7 @@ namespace MasterBase.Tests
                 using (Dialogs d = new Dialogs())
                 {
                     list.rbtnExportToExcel.PerformClick();
-                    Key(list, Keys.Control | Keys.D0);
+                    Ui.Key(list, Keys.Control | Keys.D0);
                     Assert.Equal(new[] { "Only an administrator may do this.", "Only an administrator may do this." }, d.Seen);
                 }
             });
@@ -233,14 +233,14 @@ namespace MasterBase.Tests
         public void FailedRowSaveKeepsTheCursorOnTheRowAndTheFormOpen()
         {
             Db.Reset();
-            AddQuery("Alpha");
-            AddQuery("Beta");
+            Db.AddQuery("Alpha");
+            Db.AddQuery("Beta");
             Run(form =>
             {
                 frmQueryList list = List(form);
                 string message = null;
                 Type(list.dgName, 1, "QueryStepName", "Alpha");
-                using (new Dialogs(ReadGrid(m => message = m)))
+                using (new Dialogs(Dialogs.ReadGrid(m => message = m)))
                 {
                     list.dgName.Row = 0;
                 }
@@ -261,8 +261,8 @@ namespace MasterBase.Tests
         public void AddingARowIsRefusedWhileTheRowAboveCannotBeSaved()
         {
             Db.Reset();
-            AddQuery("Alpha");
-            AddQuery("Beta");
+            Db.AddQuery("Alpha");
+            Db.AddQuery("Beta");
             Run(form =>
             {
                 frmQueryList list = List(form);
@@ -284,7 +284,7 @@ namespace MasterBase.Tests
             {
                 using (Dialogs d = new Dialogs())
                 {
-                    Key(form, Keys.Alt | Keys.P);
+                    Ui.Key(form, Keys.Alt | Keys.P);
                     Assert.Equal(new[] { "Nothing to Print: there is no data." }, d.Seen);
                 }
             });

@@ -32,10 +32,7 @@ namespace MasterBase.Tests
                 {
                     error = ex;
                 }
-                foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                {
-                    form.Dispose();
-                }
+                CloseAll();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -44,6 +41,21 @@ namespace MasterBase.Tests
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
+        }
+
+        public static void CloseAll()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+            {
+                form.Dispose();
+            }
+        }
+
+        /// <summary>Presses keys on the form as the keyboard does (the form previews every key).</summary>
+        public static void Key(Form form, Keys keys)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(keys) });
+            Pump(100);
         }
 
         /// <summary>Lets the form handle its pending messages (Shown, layout, BeginInvoke) for a while.</summary>
@@ -132,6 +144,19 @@ namespace MasterBase.Tests
             };
         }
 
+        /// <summary>Answers a message grid (frmDetailGridmsg): each row's message to seen, then OK.</summary>
+        public static Action<Form> ReadGrid(Action<string> seen)
+        {
+            return dialog =>
+            {
+                foreach (DataGridViewRow row in All(dialog).OfType<DataGridView>().Single().Rows)
+                {
+                    seen(Convert.ToString(row.Cells[0].Value));
+                }
+                Click("OK")(dialog);
+            };
+        }
+
         public static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
@@ -168,6 +193,12 @@ namespace MasterBase.Tests
             }
             Exec(File.ReadAllText(Path.Combine(dir, "db", "schema.sql")));
             MasterBase.Program.LoadUser(ConfigurationManager.AppSettings["UserName"]);
+        }
+
+        public static long AddQuery(string name, string sql = "SELECT 1")
+        {
+            Exec("INSERT INTO QueryStep_Mas (QueryStepName, QueryString, FKUserID) VALUES (@N, @Q, 1)", "@N", name, "@Q", sql);
+            return Convert.ToInt64(Scalar("SELECT PKID FROM QueryStep_Mas WHERE QueryStepName = @N", "@N", name));
         }
 
         public static int Exec(string sql, params object[] nameValues)
