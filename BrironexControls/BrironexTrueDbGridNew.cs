@@ -5,10 +5,8 @@ using C1.Win.C1TrueDBGrid;
 namespace BrironexControls
 {
     /// <summary>
-    /// The list grid of the master forms. Records are deleted by the form (BeforeDelete), so the
-    /// grid never removes a row itself. RowColumnChange reports moves between data rows only: the
-    /// row left for the add-new line is reported when a data row is entered again, and a new row
-    /// is announced by BeforeAddNew.
+    /// The list grid of the master forms. RowColumnChange reports each move of the cursor, onto
+    /// the add-new line too; a new row is announced by BeforeAddNew.
     /// </summary>
     public class BrironexTrueDbGridNew : C1TrueDBGrid
     {
@@ -21,8 +19,6 @@ namespace BrironexControls
         public event MyEventHandlerOnBeforeColEdit BeforeColumnEdit;
 
         private int rowIndex = -1;
-        private int rowLeftForAddNew = -1;
-        private int colLeftForAddNew;
 
         /// <summary>
         /// The context menu CTMSGrid holds "mnuItemSetGridLayout"; the base form handles its Click.
@@ -81,12 +77,6 @@ namespace BrironexControls
             ApplyFilter();
         }
 
-        protected override void OnBeforeDelete(C1.Win.C1TrueDBGrid.CancelEventArgs e)
-        {
-            base.OnBeforeDelete(e);
-            e.Cancel = true;
-        }
-
         protected override void OnBeforeInsert(C1.Win.C1TrueDBGrid.CancelEventArgs e)
         {
             base.OnBeforeInsert(e);
@@ -104,18 +94,7 @@ namespace BrironexControls
         protected override void OnRowColChange(RowColChangeEventArgs e)
         {
             base.OnRowColChange(e);
-            if (Row >= RowCount)
-            {
-                if (e.LastRow < RowCount && rowLeftForAddNew < 0)
-                {
-                    rowLeftForAddNew = e.LastRow;
-                    colLeftForAddNew = e.LastCol;
-                }
-                return;
-            }
-            RowColChangeEventArgs args = e.LastRow >= RowCount && rowLeftForAddNew >= 0 ? new RowColChangeEventArgs(rowLeftForAddNew, colLeftForAddNew) : e;
-            rowLeftForAddNew = -1;
-            RowColumnChange?.Invoke(this, args);
+            RowColumnChange?.Invoke(this, e);
         }
     }
 }

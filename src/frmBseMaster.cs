@@ -795,13 +795,13 @@ namespace MasterBase
             // save and set again on the next event.
             if (IsValidRow)
             {
-                // Runs only on a real row change into a row that exists in the table. Column moves
+                // Runs only on a real row change out of a row that exists in the table. Column moves
                 // within the same row, and leaving the add-new row past the end, are skipped.
                 if (e.LastRow != dgName.Row && e.LastRow <= dsBaseList.Tables[0].Rows.Count - 1)
                 {
-                    // nUID takes the key of the row being entered before the save. SaveData then
-                    // overwrites it with the key of the saved row.
-                    nUID = BrironexConvert.ToInt64(dsBaseList.Tables[0].Rows[dgName.Row]["PKID"]);
+                    // nUID takes the key of the row being entered before the save, 0 for the add-new
+                    // row. SaveData then overwrites it with the key of the saved row.
+                    nUID = dgName.Row < dsBaseList.Tables[0].Rows.Count ? BrironexConvert.ToInt64(dsBaseList.Tables[0].Rows[dgName.Row]["PKID"]) : 0;
                     if (IsRowAddOrModified(e.LastRow))
                     {
                         // Moving down always saves. Moving up saves only if the row being left has
@@ -839,6 +839,8 @@ namespace MasterBase
             {
                 BaseDelete();
             }
+            // BaseDelete deletes through the service and reloads the list, so the grid removes no row itself.
+            e.Cancel = true;
         }
 
         /// <summary>
@@ -911,6 +913,7 @@ namespace MasterBase
             }
             objDynamic.ShowDialog(this);
             objDynamic.Dispose();
+            objDynamic = null;
 
         }
 
@@ -1555,6 +1558,7 @@ namespace MasterBase
                         // Marks the row Modified so that leaving it saves the images.
                         dsBaseList.Tables[0].Rows[RowNo]["PKID"] = PKID;
                     }
+                    frmImg.Dispose();
                 }
             }
             else

@@ -66,6 +66,14 @@ namespace MasterBase.Tests
                     Ui.Key(list, Keys.Alt | Keys.D);
                     Assert.StartsWith("The record cannot be deleted because other records refer to it:\r\nMenu_Mas:", d.Seen[1]);
                 }
+                // The grid's Delete key deletes through the form too, and a refused delete leaves the row in the grid.
+                using (Dialogs d = new Dialogs(Dialogs.Click("Yes")))
+                {
+                    typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(list.dgName, new object[] { new KeyEventArgs(Keys.Delete) });
+                    Assert.StartsWith("The record cannot be deleted", d.Seen[1]);
+                }
+                Assert.Equal(3, list.dgName.RowCount);
                 using (new Dialogs(Dialogs.Type("gam", "OK")))
                 {
                     Ui.Key(list, Keys.Control | Keys.D);
@@ -134,11 +142,16 @@ namespace MasterBase.Tests
                     list.rbtnUploadImage.PerformClick();
                 }
                 list.dgName.Row = 1;
-                using (new Dialogs(Dialogs.Type("alice", "OK")))
+                // The popup opens again on the same row.
+                using (Dialogs d = new Dialogs(Dialogs.Type("alice", "OK")))
                 {
                     int column = ((DataGridView)list.dgName).Columns["UserDefined"].Index;
-                    typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(list.dgName, new object[] { new DataGridViewCellEventArgs(column, 1) });
+                    for (int i = 0; i < 2; i++)
+                    {
+                        typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(list.dgName, new object[] { new DataGridViewCellEventArgs(column, 1) });
+                    }
+                    Assert.Equal(2, d.Seen.Count(text => text == "User Defined"));
                 }
             });
             Assert.Equal("checked", Db.Scalar("SELECT Remarks FROM Remarks_Mas WHERE FormID = 501 AND RecordID = @ID", "@ID", alpha));
@@ -266,13 +279,17 @@ namespace MasterBase.Tests
             Run(form =>
             {
                 frmQueryList list = List(form);
+                // Moving onto the add-new row saves the row left, or keeps the cursor on it when it cannot be saved.
                 Type(list.dgName, 1, "QueryStepName", "Alpha");
                 using (Dialogs d = new Dialogs())
                 {
-                    Assert.False(Type(list.dgName, 2, "QueryStepName", "Gamma"));
+                    list.dgName.Row = 2;
                     Assert.Equal(new[] { "Message" }, d.Seen);
                 }
                 Assert.Equal(new[] { 2, 1 }, new[] { list.dsBaseList.Tables[0].Rows.Count, list.dgName.Row });
+                Type(list.dgName, 1, "QueryStepName", "Beta2");
+                list.dgName.Row = 2;
+                Assert.Equal("Alpha,Beta2", Names());
             });
         }
 
