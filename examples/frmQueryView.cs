@@ -52,14 +52,6 @@ namespace MasterBaseExample
             }
         }
 
-        // The copy is a record of its own once saved: the next new record starts blank.
-        public override bool SaveData()
-        {
-            bool saved = base.SaveData();
-            IsCopyToNew = IsCopyToNew && !saved;
-            return saved;
-        }
-
         private void InitializeComponent()
         {
             txtName = new BrironexTextBox { Name = "txtName", Location = new Point(160, 20), Size = new Size(400, 23) };

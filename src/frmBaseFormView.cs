@@ -373,11 +373,12 @@ namespace MasterBase
                         if (dt.Rows.Count>0)
                         {
                             // In edit mode Save follows the edit right only. The Delete button is
-                            // made visible and is enabled by the delete right.
+                            // made visible, unless the global flag hides it, and is enabled by the
+                            // delete right.
                             this.IsSaveButton = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
                             this.rbtnSave.Enabled = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightEdit"]);
-                            this.IsDeleteButton = true;
-                            this.rbtnDelete.Enabled = GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
+                            this.IsDeleteButton = !SystemClass.General.gblboolNepalGST;
+                            this.rbtnDelete.Enabled = this.IsDeleteButton && GeneralClass.BrironexConvert.ToBoolean(dt.Rows[0]["RightDelete"]);
                         }
 						this.DevMode = SystemClass.General.FormMode.Editing;
 					}
@@ -607,12 +608,13 @@ namespace MasterBase
 			dsBase.Tables[0].Rows[0]["Remarks"] = Remarks;
 
 			// The save counts as successful only when the service returns a positive id. That id
-			// becomes the form's nUID even when it is 0.
-			nUID = objwsBase.wsSaveData(ref strError);
+			// becomes the form's nUID; a failed save keeps the record's own.
+			long nSavedID = objwsBase.wsSaveData(ref strError);
+			if (nSavedID > 0) nUID = nSavedID;
 			
 			if (!string.IsNullOrEmpty(strError)) MessageClass.Show(strError, SystemClass.General.gblstrRGProductName);
 
-            return (nUID>0);
+            return (nSavedID>0);
 		}
 
 		public virtual bool ValidData()
@@ -702,8 +704,8 @@ namespace MasterBase
 				// before FillDataTable reads the data.
 				this.rbnBase.Focus();
 				// Save stays disabled during validation and saving so that a second click or Alt+S
-				// cannot start a second save. Each non-exception return enables it again and
-				// resumes binding.
+				// cannot start a second save. Each return, after an exception too, enables it
+				// again and resumes binding.
 				this.rbtnSave.Enabled=false;
 				this.FillDataTable();
 				this.bsBase.SuspendBinding();
@@ -720,6 +722,8 @@ namespace MasterBase
 					//save data is true 
 					if(this.SaveData())
 					{
+                        // The copy is a record of its own now: a new record starts blank again.
+                        this.IsCopyToNew = false;
                         // User-defined values are saved only after the master record saves.
                         if (objDynamic != null)
                             objDynamic.control.SaveControlsValue(false);
@@ -765,6 +769,8 @@ namespace MasterBase
 			{	
 				MessageClass.ErrorHandling("Exception", ex,true, "Problem in Saving Data",
 					"frmBaseFormView_BaseSave");
+				this.rbtnSave.Enabled=true;
+                bsBase.ResumeBinding();
 				Result = false;
 			}
 			return Result;
@@ -869,6 +875,7 @@ namespace MasterBase
 				
 				dsBase.Tables.Add(f.dsImage.Tables[0].Copy());
 			}
+			f.Dispose();
 		}
 
         public override void SetGridLayout(BrironexControls.BrironexTrueDbGridNew dg)

@@ -195,10 +195,10 @@ namespace MasterBase
                             IsSaveButton = GeneralClass.BrironexConvert.ToBoolean(this.dt.Rows[0]["RightEdit"]);
                             this.btnSave.Enabled = this.btnSaveAndNew.Enabled = GeneralClass.BrironexConvert.ToBoolean(this.dt.Rows[0]["RightEdit"]);
 
-                            // The delete button is made visible in edit mode, but whether it is
-                            // enabled still depends on the delete right.
-                            IsDeleteButton = true;
-                            this.btnDelete.Enabled = GeneralClass.BrironexConvert.ToBoolean(this.dt.Rows[0]["RightDelete"]);
+                            // The delete button is made visible in edit mode, unless the global flag
+                            // hides it, but whether it is enabled still depends on the delete right.
+                            IsDeleteButton = !SystemClass.General.gblboolNepalGST;
+                            this.btnDelete.Enabled = IsDeleteButton && GeneralClass.BrironexConvert.ToBoolean(this.dt.Rows[0]["RightDelete"]);
                         }
                         this.DevMode = SystemClass.General.FormMode.Edit;
                     }
@@ -381,14 +381,18 @@ namespace MasterBase
                 dsBase.Tables[0].Rows[0]["Remarks"] = this.Remarks;
             }
 
-            nUID = objwsBase.wsSaveData(ref pstrmessage);
+            long nSavedID = objwsBase.wsSaveData(ref pstrmessage);
             if (pstrmessage != "")
             {
                 SystemClass.MessageClass.Show(pstrmessage, SystemClass.General.gblstrRGProductName);
             }
-            // A returned ID of 0 or less counts as failure. The service message is shown whether
-            // or not the save worked.
-            return nUID > 0;
+            // A returned ID of 0 or less counts as failure and keeps the record's own nUID. The
+            // service message is shown whether or not the save worked.
+            if (nSavedID > 0)
+            {
+                nUID = nSavedID;
+            }
+            return nSavedID > 0;
         }
 
         public override bool ValidData()
@@ -461,15 +465,14 @@ namespace MasterBase
             {
                 IsDataUpdate = true;
                 // Save stays disabled and binding stays suspended while the save runs. Every path
-                // that returns false turns both back on before leaving.
+                // that returns false, an exception too, turns both back on before leaving.
                 this.btnSave.Enabled = false;
                 this.FillDataTable();
                 this.bsBase.SuspendBinding();
                 if (ValidData())
                 {
-                    // dsMessages is used without a null check here. ValidData only returns true
-                    // with null messages when the service sent none.
-                    if ((dsMessages.Warnings.Count > 0) && !IsMessageButtonYesNo)
+                    // ValidData also returns true with null messages when the service sent none.
+                    if (dsMessages != null && (dsMessages.Warnings.Count > 0) && !IsMessageButtonYesNo)
                     {
                         frmMsg = new BaseForms.frmDetailGridmsg();
                         if (dsMessages.Warnings.Rows.Count > 0)
@@ -477,6 +480,8 @@ namespace MasterBase
                     }
                     if (SaveData())
                     {
+                        // The copy is a record of its own now: a new record starts blank again.
+                        IsCopyToNew = false;
                         // Extra fields are saved only after the main record succeeds, so they are
                         // never written against a record that failed to save.
                         if (objDynamic != null)
@@ -518,6 +523,8 @@ namespace MasterBase
             catch (Exception ex)
             {
                 SystemClass.MessageClass.ErrorHandling("Exception", ex, true, "Problem in Saving Data", "frmBaseFormView_BaseSave");
+                this.btnSave.Enabled = true;
+                this.bsBase.ResumeBinding();
                 res = false;
             }
             return res;

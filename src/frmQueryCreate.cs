@@ -166,7 +166,7 @@ namespace MasterBase
                 // Single quotes are doubled so the column name stays one string literal in the
                 // DataTable.Select filter; a name like O'Id becomes 'O''Id'.
                 System.Data.DataRow[] foundRows = ((System.Data.DataTable)cboColumns.DataSource).Select("ColumnsName ='" + cboColumns.Text.Replace("'", "''") + "'");
-                txtType.Text = foundRows[0]["ColumnType"].ToString();
+                txtType.Text = foundRows.Length > 0 ? foundRows[0]["ColumnType"].ToString() : "";
             }
             else
             {
@@ -181,7 +181,7 @@ namespace MasterBase
                 // Quotes are doubled here for the same reason as in the column lookup, so a
                 // parameter name with an apostrophe still forms one filter literal.
                 System.Data.DataRow[] foundRows = ((System.Data.DataTable)cboSp.DataSource).Select("PARAMETER_NAME ='" + cboSp.Text.Replace("'", "''") + "'");
-                txtSprocedure.Text = foundRows[0]["DATA_TYPE"].ToString();
+                txtSprocedure.Text = foundRows.Length > 0 ? foundRows[0]["DATA_TYPE"].ToString() : "";
             }
             else
             {

@@ -164,6 +164,34 @@ namespace MasterBase.Tests
         }
 
         [Fact]
+        public void QueryForm_SavesACopyAsANewRecordAndSavesAgainAfterAFailure()
+        {
+            Ui.Run(() =>
+            {
+                Db.Reset();
+                long id = Db.AddQuery("Users");
+                frmQueryCreate form = OpenQuery(id);
+                // A copy to new, as a derived form starts it: the copy is saved once, then a new record starts blank.
+                form.IsCopyToNew = true;
+                form.SetForm(id);
+                SetText(form, "txtQueryName", "Users copy");
+                Click(form, "btnSaveAndNew");
+                SetText(form, "txtQueryName", "Rights");
+                SetText(form, "rtbQueries", "SELECT 2");
+                // The database fails during the save: the form can save again once it is back.
+                Db.Exec("RENAME TABLE QueryStep_Mas TO QueryStep_Away");
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    Click(form, "btnSave");
+                    Assert.Single(dialogs.Seen);
+                }
+                Db.Exec("RENAME TABLE QueryStep_Away TO QueryStep_Mas");
+                Click(form, "btnSave");
+                Assert.Equal("Rights,Users,Users copy", Db.Scalar("SELECT GROUP_CONCAT(QueryStepName ORDER BY QueryStepName) FROM QueryStep_Mas"));
+            });
+        }
+
+        [Fact]
         public void QueryForm_RefusesAnEmptyOrDuplicateName()
         {
             Ui.Run(() =>
@@ -217,6 +245,21 @@ namespace MasterBase.Tests
                 Assert.False(Ui.Find<Button>(form, "btnSave").Enabled);
                 Assert.False(Ui.Find<Button>(form, "btnDelete").Enabled);
                 form.Dispose();
+
+                // The global flag hides Delete for every master, whatever the rights.
+                Db.Exec("UPDATE UserRights SET RightDelete = 1 WHERE FormID = 501");
+                MasterBase.Program.LoadUser("admin");
+                SystemClass.General.gblboolNepalGST = true;
+                try
+                {
+                    form = OpenQuery(id);
+                    Assert.False(Ui.Find<Button>(form, "btnDelete").Visible);
+                    form.Dispose();
+                }
+                finally
+                {
+                    SystemClass.General.gblboolNepalGST = false;
+                }
 
                 form = OpenQuery(0);
                 Assert.True(Ui.Find<Button>(form, "btnSave").Enabled);
@@ -344,10 +387,15 @@ namespace MasterBase.Tests
                 Pick(Ui.Find<Control>(form, "cbotable"), "QueryStep_Mas");
                 Pick(Ui.Find<Control>(form, "cboColumns"), "QueryString");
                 Assert.Equal("text", Ui.Find<Control>(form, "txtType").Text);
+                // A name typed in part matches no column yet.
+                SetText(form, "cboColumns", "Query");
+                Assert.Equal("", Ui.Find<Control>(form, "txtType").Text);
 
                 Pick(Ui.Find<Control>(form, "cboSelectProcedure"), "spCount");
                 Pick(Ui.Find<Control>(form, "cboSp"), "pCount");
                 Assert.Equal("int", Ui.Find<Control>(form, "txtSprocedure").Text);
+                SetText(form, "cboSp", "pCo");
+                Assert.Equal("", Ui.Find<Control>(form, "txtSprocedure").Text);
             });
         }
 

@@ -39,6 +39,14 @@ namespace MasterBase.Tests
                 Ui.Key(form, Keys.Alt | Keys.N);
                 Ui.Find<TextBox>(form, "txtName").Text = "Beta";
                 Ui.Find<RichTextBox>(form, "rtbQuery").Text = "SELECT 2";
+                // The database fails during the save: the form can save again once it is back.
+                Db.Exec("RENAME TABLE QueryStep_Mas TO QueryStep_Away");
+                using (Dialogs d = new Dialogs())
+                {
+                    ((frmQueryView)form).rbtnSave.PerformClick();
+                    Assert.Single(d.Seen);
+                }
+                Db.Exec("RENAME TABLE QueryStep_Away TO QueryStep_Mas");
                 ((frmQueryView)form).rbtnSave.PerformClick();
             }, "view", alpha.ToString());
             Assert.Equal("Alpha2,Beta", Names());
@@ -113,6 +121,16 @@ namespace MasterBase.Tests
                 Ui.Key(form, Keys.Alt | Keys.N);
                 Assert.True(view.rbtnSave.Enabled);
             }, "view", alpha.ToString());
+            // The global flag hides Delete for every master, whatever the rights.
+            Db.Exec("UPDATE UserRights SET RightDelete = 1 WHERE FormID = 501");
+            Run(form =>
+            {
+                SystemClass.General.gblboolNepalGST = true;
+                ((frmQueryList)form).dgName.Row = 0;
+                bool shown = true;
+                OnDialog(() => Ui.Key(form, Keys.Alt | Keys.W), f => shown = ((frmQueryView)f).rbtnDelete.Visible);
+                Assert.False(shown);
+            });
         }
 
         [Fact]
