@@ -169,7 +169,7 @@ namespace BaseForms
         // The data rows, without the grid's add-new line.
         internal static List<DataGridViewRow> VisibleRows(BrironexTrueDbGridNew dg)
         {
-            return Enumerable.Range(0, dg.RowCount).Select(i => ((DataGridView)dg).Rows[i]).Where(r => r.Visible).ToList();
+            return Enumerable.Range(0, dg.RowCount).Select(i => dg.Rows[i]).Where(r => r.Visible).ToList();
         }
 
         internal static string CellText(DataGridViewRow row, DataGridViewColumn col)

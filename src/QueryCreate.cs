@@ -85,7 +85,7 @@ namespace MasterBase
             // base list view and this form work on one shared copy of each dataset.
             dsBaseList = dsQueryList = ((wsTrekkerWinServices.wsQueryDesigner)(objwsBase)).dsQueryList;
             dsBase = dsQuery = ((wsTrekkerWinServices.wsQueryDesigner)(objwsBase)).dsQuery;
-            UniqueColumn = ((wsTrekkerWinServices.wsMaster)((wsTrekkerWinServices.wsQueryDesigner)(objwsBase))).UniqueColumn;
+            UniqueColumn = objwsBase.UniqueColumn;
         }
         public override void SetFormLoad()
         {

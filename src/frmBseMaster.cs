@@ -90,7 +90,7 @@ namespace MasterBase
             this.gbBase.SuspendLayout();
             this.SuspendLayout();
 
-            this.gbBase.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)); ;
+            this.gbBase.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.gbBase.Dock = DockStyle.None;
             this.gbBase.Size = new System.Drawing.Size(1002, 642);
 
@@ -112,7 +112,7 @@ namespace MasterBase
             this.rbtnRefresh = new BrironexControls.BrironexRibbonButton("rbtnRefresh", "Refresh", "Alt+R", "Updates The List (<i><u>Alt+R</u></i>)");
             this.rbtnRefresh.AllowSelection = true;
             this.rbtnRefresh.LargeImage = global::MasterBase.Properties.Resources.Draft3;
-            this.rbtnRefresh.ShortcutKeys = ((Keys)(Keys.R | Keys.Alt));
+            this.rbtnRefresh.ShortcutKeys = Keys.R | Keys.Alt;
             this.rbtnRefresh.SmallImage = global::MasterBase.Properties.Resources.Draft3;
             this.rbtnRefresh.Click += new EventHandler(rbtnRefresh_Click);
 
@@ -296,7 +296,7 @@ namespace MasterBase
 
             this.lblTotalRecCount = new BrironexControls.BrironexLabel();
             this.lblTotalRecCount.Text = "Total Records: 0";
-            this.lblTotalRecCount.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
+            this.lblTotalRecCount.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             // The label is as wide as the form and right-aligned, so the count sits at the top
             // right.
             this.lblTotalRecCount.Width = this.Width - 20;
@@ -909,7 +909,7 @@ namespace MasterBase
         {
             if (objDynamic == null)
             {
-                objDynamic = new DynamicForms.frmDynamicpopUp(UserDefinedFormID, (GeneralClass.BrironexConvert.ToInt64(dsBaseList.Tables[0].Rows[dgName.Row]["PKID"])) > 0 ? (GeneralClass.BrironexConvert.ToInt64(dsBaseList.Tables[0].Rows[dgName.Row]["PKID"])).ToString().PadRight(12) : "0", "", (wsBase)objwsBase);
+                objDynamic = new DynamicForms.frmDynamicpopUp(UserDefinedFormID, (GeneralClass.BrironexConvert.ToInt64(dsBaseList.Tables[0].Rows[dgName.Row]["PKID"])) > 0 ? (GeneralClass.BrironexConvert.ToInt64(dsBaseList.Tables[0].Rows[dgName.Row]["PKID"])).ToString().PadRight(12) : "0", "", objwsBase);
             }
             objDynamic.ShowDialog(this);
             objDynamic.Dispose();

@@ -70,7 +70,7 @@ namespace MasterBase
             // dsBase and dsQuery refer to the same dataset, so the base form saves exactly the
             // rows the bindings below edit.
             dsBase = dsQuery = ((wsTrekkerWinServices.wsQueryDesigner)objwsBase).dsQuery;
-            UniqueColumn = ((wsTrekkerWinServices.wsMaster)((wsTrekkerWinServices.wsQueryDesigner)objwsBase)).UniqueColumn;
+            UniqueColumn = objwsBase.UniqueColumn;
             // SetFormLoad binds its text boxes through bsBase, so this data source must be set
             // before those bindings are added.
             bsBase.DataSource = dsQuery.QueryStep_Mas;
