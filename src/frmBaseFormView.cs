@@ -360,10 +360,10 @@ namespace MasterBase
 						this.DevMode = SystemClass.General.FormMode.AddNew;
 						
 						// Copy-to-new keeps the data just loaded for the old id but sets ModeForm
-						// to 1 and nUID to 0.
+						// to AddNew and nUID to 0.
 						if (IsCopyToNew == true)
 						{
-							dsBase.ExtendedProperties["ModeForm"] = 1;
+							dsBase.ExtendedProperties["ModeForm"] = SystemClass.General.FormMode.AddNew;
 							this.nUID =0;
 						}
 					}

@@ -184,7 +184,7 @@ namespace MasterBase
                         {
                             // nUID is reset to 0 so that saving inserts a new record instead of
                             // overwriting the record it was copied from.
-                            dsBase.ExtendedProperties["ModeForm"] = 1;
+                            dsBase.ExtendedProperties["ModeForm"] = SystemClass.General.FormMode.Add;
                             nUID = 0;
                         }
                     }

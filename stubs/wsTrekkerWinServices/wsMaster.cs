@@ -233,7 +233,7 @@ namespace wsTrekkerWinServices
 
         private bool IsInsert(DataRow row)
         {
-            return BrironexConvert.ToInt64(dsDetail.ExtendedProperties["ModeForm"]) == 1 || Key(row) == 0;
+            return BrironexConvert.ToInt64(dsDetail.ExtendedProperties["ModeForm"]) == (long)General.FormMode.Add || Key(row) == 0;
         }
 
         private long Key(DataRow row)
