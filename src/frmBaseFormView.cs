@@ -404,9 +404,9 @@ namespace MasterBase
                     this.FirstControlToFocused.Focus();
                 }
             }
-			catch (Exception w)
+			catch (Exception ex)
 			{
-				MessageClass.ErrorHandling("Exception", w, true, "Problem in Getting Data", "frmBaseFormView_SetForm");
+				MessageClass.ErrorHandling("Exception", ex, true, "Problem in Getting Data", "frmBaseFormView_SetForm");
 			}
 		}
 

@@ -558,14 +558,14 @@ namespace MasterBase
                                     // Tables after the first hold detail rows for the single row
                                     // just saved. They are emptied so the next row's save does not
                                     // send them again.
-                                    int MyCount = 0;
+                                    int TableIndex = 0;
                                     foreach (DataTable dt in dsBaseList.Tables)
                                     {
-                                        if (MyCount > 0)
+                                        if (TableIndex > 0)
                                         {
-                                            dsBaseList.Tables[MyCount].Clear();
+                                            dsBaseList.Tables[TableIndex].Clear();
                                         }
-                                        MyCount = MyCount + 1;
+                                        TableIndex = TableIndex + 1;
                                     }
                                     // AcceptChanges puts the row back to Unchanged.
                                     // IsRowAddOrModified then stops treating it as pending, so

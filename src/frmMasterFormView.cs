@@ -405,11 +405,11 @@ namespace MasterBase
             {
                 if (GeneralClass.BrironexConvert.ToString(this.dsBase.ExtendedProperties["ValidateSPName"]) != "")
                 {
-                    DataSet dt = objwsBase.wsValidDataSP();
-                    if (dt.Tables.Count > 0 && dt.Tables[0].Rows.Count > 0)
+                    DataSet ds = objwsBase.wsValidDataSP();
+                    if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                     {
                         string sError = "";
-                        foreach (DataRow dr in dt.Tables[0].Rows)
+                        foreach (DataRow dr in ds.Tables[0].Rows)
                         {
                             sError = sError + dr[0].ToString() + "\r\n";
                         }
