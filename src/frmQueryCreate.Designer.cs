@@ -35,9 +35,9 @@ namespace MasterBase
             this.panel2 = new System.Windows.Forms.Panel();
             this.pnlInfo = new BaseForms.RBrironexPanel(this.components);
             this.lblModifiedDate = new BrironexControls.BrironexLabel(this.components);
-            this.lblProdLastModifiedDt = new BrironexControls.BrironexLabel(this.components);
+            this.lblLastModifiedDateDisplay = new BrironexControls.BrironexLabel(this.components);
             this.lblLastModifiedByDisplay = new BrironexControls.BrironexLabel(this.components);
-            this.lblProdLastModifiedBy = new BrironexControls.BrironexLabel(this.components);
+            this.lblLastModifiedBy = new BrironexControls.BrironexLabel(this.components);
             this.grpResult = new BrironexControls.BrironexGroupBox(this.components);
             this.dgResult = new BrironexControls.BrironexFlexGrid();
             this.grpQueryDetail = new BrironexControls.BrironexGroupBox(this.components);
@@ -55,8 +55,8 @@ namespace MasterBase
             this.lblParamType = new BrironexControls.BrironexLabel(this.components);
             this.lblSelectParameter = new BrironexControls.BrironexLabel(this.components);
             this.lblSelectProcedure = new BrironexControls.BrironexLabel(this.components);
-            this.txtSprocedure = new BrironexControls.BrironexTextBox();
-            this.cboSp = new Trekker07.Custom_Controls.cboparameter();
+            this.txtParameterType = new BrironexControls.BrironexTextBox();
+            this.cboParameter = new Trekker07.Custom_Controls.cboparameter();
             this.cboSelectProcedure = new Trekker07.Custom_Controls.cboStoreProcedure();
             this.lblType = new BrironexControls.BrironexLabel(this.components);
             this.lblColumn = new BrironexControls.BrironexLabel(this.components);
@@ -90,7 +90,7 @@ namespace MasterBase
             ((System.ComponentModel.ISupportInitialize)(this.dgResult)).BeginInit();
             this.grpQueryDetail.SuspendLayout();
             this.grpHelp.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.cboSp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboParameter)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboSelectProcedure)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboColumns)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbotable)).BeginInit();
@@ -133,9 +133,9 @@ namespace MasterBase
             // 
             this.pnlInfo.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(242)))), ((int)(((byte)(254)))));
             this.pnlInfo.Controls.Add(this.lblModifiedDate);
-            this.pnlInfo.Controls.Add(this.lblProdLastModifiedDt);
+            this.pnlInfo.Controls.Add(this.lblLastModifiedDateDisplay);
             this.pnlInfo.Controls.Add(this.lblLastModifiedByDisplay);
-            this.pnlInfo.Controls.Add(this.lblProdLastModifiedBy);
+            this.pnlInfo.Controls.Add(this.lblLastModifiedBy);
             this.hlpBase.SetHelpTopic(this.pnlInfo, null);
             this.pnlInfo.Location = new System.Drawing.Point(3, 3);
             this.pnlInfo.Name = "pnlInfo";
@@ -154,17 +154,17 @@ namespace MasterBase
             this.lblModifiedDate.TabIndex = 21;
             this.lblModifiedDate.Text = "Last Modified Date";
             // 
-            // lblProdLastModifiedDt
+            // lblLastModifiedDateDisplay
             // 
-            this.lblProdLastModifiedDt.AutoSize = true;
-            this.lblProdLastModifiedDt.Font = new System.Drawing.Font("Cambria", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblProdLastModifiedDt.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(109)))), ((int)(((byte)(181)))));
-            this.hlpBase.SetHelpTopic(this.lblProdLastModifiedDt, null);
-            this.lblProdLastModifiedDt.Location = new System.Drawing.Point(6, 72);
-            this.lblProdLastModifiedDt.Name = "lblProdLastModifiedDt";
-            this.lblProdLastModifiedDt.Size = new System.Drawing.Size(89, 17);
-            this.lblProdLastModifiedDt.TabIndex = 20;
-            this.lblProdLastModifiedDt.Text = "12-Apr-2007";
+            this.lblLastModifiedDateDisplay.AutoSize = true;
+            this.lblLastModifiedDateDisplay.Font = new System.Drawing.Font("Cambria", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLastModifiedDateDisplay.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(36)))), ((int)(((byte)(109)))), ((int)(((byte)(181)))));
+            this.hlpBase.SetHelpTopic(this.lblLastModifiedDateDisplay, null);
+            this.lblLastModifiedDateDisplay.Location = new System.Drawing.Point(6, 72);
+            this.lblLastModifiedDateDisplay.Name = "lblLastModifiedDateDisplay";
+            this.lblLastModifiedDateDisplay.Size = new System.Drawing.Size(89, 17);
+            this.lblLastModifiedDateDisplay.TabIndex = 20;
+            this.lblLastModifiedDateDisplay.Text = "12-Apr-2007";
             // 
             // lblLastModifiedByDisplay
             // 
@@ -178,17 +178,17 @@ namespace MasterBase
             this.lblLastModifiedByDisplay.TabIndex = 18;
             this.lblLastModifiedByDisplay.Text = "Alex";
             // 
-            // lblProdLastModifiedBy
+            // lblLastModifiedBy
             // 
-            this.lblProdLastModifiedBy.AutoSize = true;
-            this.lblProdLastModifiedBy.Font = new System.Drawing.Font("Cambria", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblProdLastModifiedBy.ForeColor = System.Drawing.Color.Black;
-            this.hlpBase.SetHelpTopic(this.lblProdLastModifiedBy, null);
-            this.lblProdLastModifiedBy.Location = new System.Drawing.Point(6, 13);
-            this.lblProdLastModifiedBy.Name = "lblProdLastModifiedBy";
-            this.lblProdLastModifiedBy.Size = new System.Drawing.Size(113, 17);
-            this.lblProdLastModifiedBy.TabIndex = 19;
-            this.lblProdLastModifiedBy.Text = "Last Modified By";
+            this.lblLastModifiedBy.AutoSize = true;
+            this.lblLastModifiedBy.Font = new System.Drawing.Font("Cambria", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLastModifiedBy.ForeColor = System.Drawing.Color.Black;
+            this.hlpBase.SetHelpTopic(this.lblLastModifiedBy, null);
+            this.lblLastModifiedBy.Location = new System.Drawing.Point(6, 13);
+            this.lblLastModifiedBy.Name = "lblLastModifiedBy";
+            this.lblLastModifiedBy.Size = new System.Drawing.Size(113, 17);
+            this.lblLastModifiedBy.TabIndex = 19;
+            this.lblLastModifiedBy.Text = "Last Modified By";
             // 
             // grpResult
             // 
@@ -388,8 +388,8 @@ namespace MasterBase
             this.grpHelp.Controls.Add(this.lblParamType);
             this.grpHelp.Controls.Add(this.lblSelectParameter);
             this.grpHelp.Controls.Add(this.lblSelectProcedure);
-            this.grpHelp.Controls.Add(this.txtSprocedure);
-            this.grpHelp.Controls.Add(this.cboSp);
+            this.grpHelp.Controls.Add(this.txtParameterType);
+            this.grpHelp.Controls.Add(this.cboParameter);
             this.grpHelp.Controls.Add(this.cboSelectProcedure);
             this.grpHelp.Controls.Add(this.lblType);
             this.grpHelp.Controls.Add(this.lblColumn);
@@ -437,56 +437,56 @@ namespace MasterBase
             this.lblSelectProcedure.TabIndex = 2;
             this.lblSelectProcedure.Text = "Select Sp :";
             // 
-            // txtSprocedure
+            // txtParameterType
             // 
-            this.txtSprocedure.CapitalCase = false;
-            this.txtSprocedure.DecimalPlace = 2;
-            this.hlpBase.SetHelpTopic(this.txtSprocedure, null);
-            this.txtSprocedure.Hint = null;
-            this.txtSprocedure.HintColor = System.Drawing.Color.Gray;
-            this.txtSprocedure.IsInteger = false;
-            this.txtSprocedure.IsLongInteger = false;
-            this.txtSprocedure.IsMandatory = false;
-            this.txtSprocedure.IsNegative = true;
-            this.txtSprocedure.IsNumeric = false;
-            this.txtSprocedure.IsPercentage = false;
-            this.txtSprocedure.Location = new System.Drawing.Point(166, 148);
-            this.txtSprocedure.Name = "txtSprocedure";
-            this.txtSprocedure.OnlyAlpha = false;
-            this.txtSprocedure.ProperCase = false;
-            this.txtSprocedure.Size = new System.Drawing.Size(150, 25);
-            this.txtSprocedure.TabIndex = 5;
+            this.txtParameterType.CapitalCase = false;
+            this.txtParameterType.DecimalPlace = 2;
+            this.hlpBase.SetHelpTopic(this.txtParameterType, null);
+            this.txtParameterType.Hint = null;
+            this.txtParameterType.HintColor = System.Drawing.Color.Gray;
+            this.txtParameterType.IsInteger = false;
+            this.txtParameterType.IsLongInteger = false;
+            this.txtParameterType.IsMandatory = false;
+            this.txtParameterType.IsNegative = true;
+            this.txtParameterType.IsNumeric = false;
+            this.txtParameterType.IsPercentage = false;
+            this.txtParameterType.Location = new System.Drawing.Point(166, 148);
+            this.txtParameterType.Name = "txtParameterType";
+            this.txtParameterType.OnlyAlpha = false;
+            this.txtParameterType.ProperCase = false;
+            this.txtParameterType.Size = new System.Drawing.Size(150, 25);
+            this.txtParameterType.TabIndex = 5;
             // 
-            // cboSp
+            // cboParameter
             // 
-            this.cboSp.AutoCompletion = true;
-            this.cboSp.AutoDropDown = true;
-            this.cboSp.Caption = "";
-            this.cboSp.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
-            this.cboSp.CheckTextValidation = true;
-            this.cboSp.DeadAreaBackColor = System.Drawing.Color.Empty;
-            this.cboSp.DropDownStyle = C1.Win.C1List.ComboStyleEnum.DropdownCombo;
-            this.cboSp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cboSp.FormattingEnabled = true;
-            this.hlpBase.SetHelpTopic(this.cboSp, null);
-            this.cboSp.Images.Add(((System.Drawing.Image)(resources.GetObject("cboSp.Images"))));
-            this.cboSp.IsAlias = false;
-            this.cboSp.IsInteger = false;
-            this.cboSp.IsNumeric = false;
-            this.cboSp.LimitToList = true;
-            this.cboSp.Location = new System.Drawing.Point(166, 98);
-            this.cboSp.MatchEntryTimeout = ((long)(2000));
-            this.cboSp.MaxDropDownItems = ((short)(25));
-            this.cboSp.MaxLength = 32767;
-            this.cboSp.MouseCursor = System.Windows.Forms.Cursors.Default;
-            this.cboSp.Name = "cboSp";
-            this.cboSp.RowSubDividerColor = System.Drawing.Color.DarkGray;
-            this.cboSp.SelectedItem = "";
-            this.cboSp.Size = new System.Drawing.Size(150, 23);
-            this.cboSp.SuperBack = true;
-            this.cboSp.TabIndex = 4;
-            this.cboSp.TextChanged += new System.EventHandler(this.cboSp_TextChanged);
-            this.cboSp.PropBag = resources.GetString("cboSp.PropBag");
+            this.cboParameter.AutoCompletion = true;
+            this.cboParameter.AutoDropDown = true;
+            this.cboParameter.Caption = "";
+            this.cboParameter.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
+            this.cboParameter.CheckTextValidation = true;
+            this.cboParameter.DeadAreaBackColor = System.Drawing.Color.Empty;
+            this.cboParameter.DropDownStyle = C1.Win.C1List.ComboStyleEnum.DropdownCombo;
+            this.cboParameter.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cboParameter.FormattingEnabled = true;
+            this.hlpBase.SetHelpTopic(this.cboParameter, null);
+            this.cboParameter.Images.Add(((System.Drawing.Image)(resources.GetObject("cboParameter.Images"))));
+            this.cboParameter.IsAlias = false;
+            this.cboParameter.IsInteger = false;
+            this.cboParameter.IsNumeric = false;
+            this.cboParameter.LimitToList = true;
+            this.cboParameter.Location = new System.Drawing.Point(166, 98);
+            this.cboParameter.MatchEntryTimeout = ((long)(2000));
+            this.cboParameter.MaxDropDownItems = ((short)(25));
+            this.cboParameter.MaxLength = 32767;
+            this.cboParameter.MouseCursor = System.Windows.Forms.Cursors.Default;
+            this.cboParameter.Name = "cboParameter";
+            this.cboParameter.RowSubDividerColor = System.Drawing.Color.DarkGray;
+            this.cboParameter.SelectedItem = "";
+            this.cboParameter.Size = new System.Drawing.Size(150, 23);
+            this.cboParameter.SuperBack = true;
+            this.cboParameter.TabIndex = 4;
+            this.cboParameter.TextChanged += new System.EventHandler(this.cboParameter_TextChanged);
+            this.cboParameter.PropBag = resources.GetString("cboParameter.PropBag");
             // 
             // cboSelectProcedure
             // 
@@ -923,7 +923,7 @@ namespace MasterBase
             this.grpQueryDetail.PerformLayout();
             this.grpHelp.ResumeLayout(false);
             this.grpHelp.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.cboSp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboParameter)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboSelectProcedure)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboColumns)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbotable)).EndInit();
@@ -953,8 +953,8 @@ namespace MasterBase
         private BrironexControls.BrironexLabel lblTable;
         private BrironexControls.BrironexTextBox txtType;
         private BrironexControls.BrironexLabel lblSelectProcedure;
-        private BrironexControls.BrironexTextBox txtSprocedure;
-        private Trekker07.Custom_Controls.cboparameter cboSp;
+        private BrironexControls.BrironexTextBox txtParameterType;
+        private Trekker07.Custom_Controls.cboparameter cboParameter;
         private Trekker07.Custom_Controls.cboStoreProcedure cboSelectProcedure;
         private BrironexControls.BrironexLabel lblType;
         private BrironexControls.BrironexLabel lblParamType;
@@ -983,9 +983,9 @@ namespace MasterBase
         private System.Windows.Forms.Panel panel2;
         private BaseForms.RBrironexPanel pnlInfo;
         private BrironexControls.BrironexLabel lblModifiedDate;
-        private BrironexControls.BrironexLabel lblProdLastModifiedDt;
+        private BrironexControls.BrironexLabel lblLastModifiedDateDisplay;
         private BrironexControls.BrironexLabel lblLastModifiedByDisplay;
-        private BrironexControls.BrironexLabel lblProdLastModifiedBy;
+        private BrironexControls.BrironexLabel lblLastModifiedBy;
         private BrironexControls.BrironexButton btnVendorFilter;
     }
 }

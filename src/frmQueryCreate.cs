@@ -91,7 +91,7 @@ namespace MasterBase
 
         private void cboSelectProcedure_ValueChange(object sender, EventArgs e)
         {
-            cboSp.SpName = cboSelectProcedure.Text;
+            cboParameter.SpName = cboSelectProcedure.Text;
         }
 
         public override void SetFormLoad()
@@ -174,18 +174,18 @@ namespace MasterBase
             }
         }
 
-        private void cboSp_TextChanged(object sender, EventArgs e)
+        private void cboParameter_TextChanged(object sender, EventArgs e)
         {
-            if (cboSp.Text != "")
+            if (cboParameter.Text != "")
             {
                 // Quotes are doubled here for the same reason as in the column lookup, so a
                 // parameter name with an apostrophe still forms one filter literal.
-                System.Data.DataRow[] foundRows = ((System.Data.DataTable)cboSp.DataSource).Select("PARAMETER_NAME ='" + cboSp.Text.Replace("'", "''") + "'");
-                txtSprocedure.Text = foundRows.Length > 0 ? foundRows[0]["DATA_TYPE"].ToString() : "";
+                System.Data.DataRow[] foundRows = ((System.Data.DataTable)cboParameter.DataSource).Select("PARAMETER_NAME ='" + cboParameter.Text.Replace("'", "''") + "'");
+                txtParameterType.Text = foundRows.Length > 0 ? foundRows[0]["DATA_TYPE"].ToString() : "";
             }
             else
             {
-                txtSprocedure.Text = "";
+                txtParameterType.Text = "";
             }
         }
 
@@ -197,11 +197,11 @@ namespace MasterBase
             if (SystemClass.General.objSystemDef.DateFormat == "dd/MM/yyyy")
             {
                 // The parts are not zero-padded, so 5 March 2024 shows as 5/3/2024.
-                lblProdLastModifiedDt.Text = System.DateTime.Today.Day.ToString() + "/" + System.DateTime.Today.Month.ToString() + "/" + System.DateTime.Today.Year.ToString();
+                lblLastModifiedDateDisplay.Text = System.DateTime.Today.Day.ToString() + "/" + System.DateTime.Today.Month.ToString() + "/" + System.DateTime.Today.Year.ToString();
             }
             else
             {
-                lblProdLastModifiedDt.Text = System.DateTime.Today.ToShortDateString();
+                lblLastModifiedDateDisplay.Text = System.DateTime.Today.ToShortDateString();
             }
 
             // In view mode the stored user and date replace the current values set above; this
@@ -209,7 +209,7 @@ namespace MasterBase
             if (nMode == SystemClass.General.FormMode.ViewData)
             {
                 lblLastModifiedByDisplay.Text = dsQuery.QueryStep_Mas[0].UserName;
-                lblProdLastModifiedDt.Text = " " + SystemClass.General.SetDate(dsQuery.QueryStep_Mas[0].DATE_MODIFIED);
+                lblLastModifiedDateDisplay.Text = " " + SystemClass.General.SetDate(dsQuery.QueryStep_Mas[0].DATE_MODIFIED);
             }
 
             SetGridProperties(dgResult);

@@ -149,7 +149,7 @@ namespace MasterBase.Tests
                 Db.Exec("UPDATE QueryStep_Mas SET DATE_MODIFIED = '2026-01-02' WHERE PKID = @ID", "@ID", id);
                 form = OpenQuery(id);
                 Assert.Equal("admin", Ui.Find<Control>(form, "lblLastModifiedByDisplay").Text);
-                Assert.Contains("02/01/2026", Ui.Find<Control>(form, "lblProdLastModifiedDt").Text);
+                Assert.Contains("02/01/2026", Ui.Find<Control>(form, "lblLastModifiedDateDisplay").Text);
                 SetText(form, "txtQueryName", "Changed");
                 Click(form, "btnCancelChanges");
                 Assert.Equal("Users", Ui.Find<Control>(form, "txtQueryName").Text);
@@ -392,10 +392,10 @@ namespace MasterBase.Tests
                 Assert.Equal("", Ui.Find<Control>(form, "txtType").Text);
 
                 Pick(Ui.Find<Control>(form, "cboSelectProcedure"), "spCount");
-                Pick(Ui.Find<Control>(form, "cboSp"), "pCount");
-                Assert.Equal("int", Ui.Find<Control>(form, "txtSprocedure").Text);
-                SetText(form, "cboSp", "pCo");
-                Assert.Equal("", Ui.Find<Control>(form, "txtSprocedure").Text);
+                Pick(Ui.Find<Control>(form, "cboParameter"), "pCount");
+                Assert.Equal("int", Ui.Find<Control>(form, "txtParameterType").Text);
+                SetText(form, "cboParameter", "pCo");
+                Assert.Equal("", Ui.Find<Control>(form, "txtParameterType").Text);
             });
         }
 
