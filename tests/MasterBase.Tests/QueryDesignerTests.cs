@@ -9,7 +9,7 @@ using Xunit;
 namespace MasterBase.Tests
 {
     /// <summary>
-    /// The Query Designer jobs, run through QueryCreate and frmQueryCreate as MasterBase.exe joins them.
+    /// The Query Designer, run through QueryCreate and frmQueryCreate as MasterBase.exe joins them.
     /// </summary>
     public class QueryDesignerTests
     {
@@ -154,7 +154,7 @@ namespace MasterBase.Tests
                 Click(form, "btnCancelChanges");
                 Assert.Equal("Users", Ui.Find<Control>(form, "txtQueryName").Text);
 
-                using (Dialogs dialogs = new Dialogs(Dialogs.Click("Yes")))
+                using (new Dialogs(Dialogs.Click("Yes")))
                 {
                     Click(form, "btnDelete");
                 }

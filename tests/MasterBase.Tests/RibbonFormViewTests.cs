@@ -6,7 +6,7 @@ using static MasterBase.Tests.RibbonExample;
 namespace MasterBase.Tests
 {
     /// <summary>
-    /// Job 12, the ribbon detail form (frmBaseFormView), through the example's form of one saved query: opened
+    /// The ribbon detail form (frmBaseFormView), through the example's form of one saved query: opened
     /// on its own ("view"), as from a menu, or from the list.
     /// </summary>
     public class RibbonFormViewTests

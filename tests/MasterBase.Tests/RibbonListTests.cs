@@ -10,7 +10,7 @@ using static MasterBase.Tests.RibbonExample;
 namespace MasterBase.Tests
 {
     /// <summary>
-    /// Job 11, the ribbon master list (frmBseMaster), through the example's list of saved queries.
+    /// The ribbon master list (frmBseMaster), through the example's list of saved queries.
     /// </summary>
     public class RibbonListTests
     {
