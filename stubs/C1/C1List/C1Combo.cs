@@ -254,7 +254,7 @@ namespace C1.Win.C1List
             list.Items.Clear();
             list.Items.AddRange(items.ToArray());
             list.SelectedIndex = selectedIndex;
-            list.Size = new Size(Width, Math.Max(1, Math.Min(items.Count, (int)MaxDropDownItems)) * list.ItemHeight + 4);
+            list.Size = new Size(Width, Math.Max(1, Math.Min(items.Count, MaxDropDownItems)) * list.ItemHeight + 4);
             dropDown.Show(this);
         }
 

@@ -79,11 +79,10 @@ namespace C1.Win.C1Ribbon
             tabStrip.Items.Clear();
             foreach (RibbonTab tab in Tabs.Where(t => t.Visible))
             {
-                RibbonTab shown = tab;
                 ToolStripButton header = new ToolStripButton(tab.Text) { Checked = tab == selectedTab, DoubleClickEnabled = true };
                 header.Click += (s, e) =>
                 {
-                    selectedTab = shown;
+                    selectedTab = tab;
                     Minimized = false;
                     Rebuild();
                 };
