@@ -100,10 +100,10 @@ namespace MasterBase
 
         private void btnpinquery_Click(object sender, EventArgs e)
         {
-            PinToQuery();
+            PinQueryToMenu();
         }
 
-        private void PinToQuery()
+        private void PinQueryToMenu()
         {
             // Row is a zero-based index, so the pin runs only when the current row is an existing
             // data row; on an empty grid, or on a Row index at or past RowCount, nothing happens
@@ -128,7 +128,7 @@ namespace MasterBase
                 }
                 catch (Exception ex)
                 {
-                    SystemClass.MessageClass.ErrorHandling("Exception", ex, true, ex.Message, "QueryCreate_PinToQuery");
+                    SystemClass.MessageClass.ErrorHandling("Exception", ex, true, ex.Message, "QueryCreate_PinQueryToMenu");
                 }
             }
         }
@@ -142,8 +142,8 @@ namespace MasterBase
             {
                 if (e.KeyCode == Keys.P && FirstControlToFocused != null)
                 {
-                    PinToQuery();
-                    // Handled is set only after PinToQuery returns, and PinToQuery shows its own
+                    PinQueryToMenu();
+                    // Handled is set only after PinQueryToMenu returns, and PinQueryToMenu shows its own
                     // messages, so the key is consumed whether the pin worked or not.
                     e.Handled = true;
                 }

@@ -757,8 +757,7 @@ namespace MasterBase
 
         private void BaseHelp()
         {
-            frmHelp frmHelpForm = new frmHelp();
-            frmHelpForm.Show();
+            new frmHelp().Show();
         }
 
         private void frmBseMaster_Shown(object sender, EventArgs e)
